@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VarekartotekModel;
-using VarekartotekModel.Interfaces;
 
 namespace VarekartotekApplication
 {
