@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 namespace VarekartotekApplication
 {
@@ -26,6 +28,7 @@ namespace VarekartotekApplication
         {
             FileStream stream = new FileStream(filnavn, FileMode.Open);
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new VarekatalogBinder();
             varekatalog =(Varekatalog) bf.Deserialize(stream);
             stream.Close();
         }
@@ -36,6 +39,24 @@ namespace VarekartotekApplication
             BinaryFormatter bf = new BinaryFormatter();
             bf.Serialize(stream, varekatalog);
             stream.Close();
+        }
+
+        // Reads back only the catalogue's own classes and the lists (with their arrays) that hold
+        // them, so a file cannot make the formatter build any other type.
+        private class VarekatalogBinder : SerializationBinder
+        {
+            private static readonly Type[] typer = { typeof(VarekatalogImplSer), typeof(VareImplSer),
+                typeof(VarebevaegelseImplSer), typeof(List<Vare>), typeof(List<Varebevaegelse>),
+                typeof(Vare), typeof(Varebevaegelse) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in typer)
+                {
+                    if (type.FullName == typeName) return type;
+                }
+                throw new SerializationException("Filen er ikke et varekatalog: " + typeName);
+            }
         }
 }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using VarekartotekApplication;
 using Xunit;
 
@@ -69,6 +71,29 @@ namespace Varekartotek.Tests
             Model.LoadSerializableVarekatalog(file);
             Assert.Equal(saved, Print());
             Assert.Contains("Antal enheder på lager: 945", saved);
+        }
+
+        [Serializable]
+        public class Fremmed
+        {
+            public static bool Bygget;
+
+            [OnDeserialized]
+            private void Deserialized(StreamingContext context) { Bygget = true; }
+        }
+
+        [Fact]
+        public void LoadRefusesAFileHoldingAnotherType()
+        {
+            string file = Path.GetTempFileName();
+            using (FileStream stream = new FileStream(file, FileMode.Create))
+            {
+#pragma warning disable SYSLIB0011
+                new BinaryFormatter().Serialize(stream, new Fremmed());
+#pragma warning restore SYSLIB0011
+            }
+            Assert.Throws<SerializationException>(() => Model.LoadSerializableVarekatalog(file));
+            Assert.False(Fremmed.Bygget);
         }
 
         private static string Print()
