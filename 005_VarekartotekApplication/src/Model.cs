@@ -26,7 +26,7 @@ namespace VarekartotekApplication
 
         public static void LoadSerializableVarekatalog(string filnavn)
         {
-            FileStream stream = new FileStream(filnavn, FileMode.Open);
+            using FileStream stream = new FileStream(filnavn, FileMode.Open);
             BinaryFormatter bf = new BinaryFormatter();
             bf.Binder = new VarekatalogBinder();
             varekatalog =(Varekatalog) bf.Deserialize(stream);
@@ -35,7 +35,7 @@ namespace VarekartotekApplication
 
         public static void SaveSerializableVarekatalog(String filnavn)
         {
-            FileStream stream = new FileStream(filnavn, FileMode.Create);
+            using FileStream stream = new FileStream(filnavn, FileMode.Create);
             BinaryFormatter bf = new BinaryFormatter();
             bf.Serialize(stream, varekatalog);
             stream.Close();
