@@ -21,10 +21,10 @@ namespace VarekartotekApplication
 		public static List<Vare> GetAlleVarer()
 		{
 			List<Vare> vareList = new List<Vare>();
-			IDbConnection con = getConnection();
+			using IDbConnection con = getConnection();
 			IDbCommand command = con.CreateCommand();
 			command.CommandText = "SELECT * FROM Vare";
-			IDataReader reader = command.ExecuteReader();
+			using IDataReader reader = command.ExecuteReader();
 			while (reader.Read())
 			{
 				Vare vare = new VareImplDb (int.Parse ((reader ["ID"]).ToString()),
@@ -45,10 +45,10 @@ namespace VarekartotekApplication
 		public static Vare FindVare(int varenr)
 		{
 			Vare vare = null;
-			IDbConnection con = getConnection();
+			using IDbConnection con = getConnection();
 			IDbCommand command = con.CreateCommand();
 			command.CommandText = "SELECT * FROM Vare WHERE Varenr="+varenr;
-			IDataReader reader = command.ExecuteReader();
+			using IDataReader reader = command.ExecuteReader();
 			if (reader.Read())
 			{
 				vare = new VareImplDb (int.Parse ((reader ["ID"]).ToString()),
@@ -65,7 +65,7 @@ namespace VarekartotekApplication
 
 		public static Vare OpretVare(int varenr, string betegnelse, int antalPåLager, float salgsEnhedsPris)
 		{
-			IDbConnection con = getConnection();     
+			using IDbConnection con = getConnection();     
 			IDbCommand command = con.CreateCommand();
 			// Numbers are built into the text, while the description goes in as a parameter so
 			// quotes in it cannot break the statement.
@@ -89,7 +89,7 @@ namespace VarekartotekApplication
 
 		public static void RetVareBetegnelse(int id, string betegnelse)
 		{
-			IDbConnection con = getConnection();     
+			using IDbConnection con = getConnection();     
 			IDbCommand command = con.CreateCommand();
 			command.CommandText = "UPDATE Vare " +
 				" SET Betegnelse=@betegnelse"+
@@ -104,7 +104,7 @@ namespace VarekartotekApplication
 
 		public static void RetSalgsEnhedsPris(int id, float salgsEnhedsPris)
 		{
-			IDbConnection con = getConnection();     
+			using IDbConnection con = getConnection();     
 			IDbCommand command = con.CreateCommand();
 			command.CommandText = "UPDATE Vare " +
 				" SET SalgsEnhedsPris=" + salgsEnhedsPris.ToString().Replace(',','.') +
@@ -118,7 +118,7 @@ namespace VarekartotekApplication
 		/// </summary>
 		public static void RetAntalPåLager(int id, int antalPåLager)
 		{
-			IDbConnection con = getConnection();     
+			using IDbConnection con = getConnection();     
 			IDbCommand command = con.CreateCommand();
 			command.CommandText = "UPDATE Vare " +
 				" SET AntalPaaLager=" + antalPåLager +

@@ -18,10 +18,10 @@ namespace VarekartotekApplication
 		public static List<Varebevaegelse> GetVaresVarebevaegelser(int vareId)
 		{
 			List<Varebevaegelse> varebevaegelseList = new List<Varebevaegelse>();
-			IDbConnection con = getConnection();
+			using IDbConnection con = getConnection();
 			IDbCommand command = con.CreateCommand();
 			command.CommandText = "SELECT * FROM Varebevaegelse WHERE VareID=" + vareId;
-			IDataReader reader = command.ExecuteReader();
+			using IDataReader reader = command.ExecuteReader();
 			while (reader.Read())
 			{
 				Varebevaegelse varebevaegelse = new VarebevaegelseImplDb (int.Parse ((reader ["ID"]).ToString()),
@@ -39,11 +39,11 @@ namespace VarekartotekApplication
 		public static Varebevaegelse GetLastVarebevaegelse()
 		{
 			Varebevaegelse varebevaegelse = null;
-			IDbConnection con = getConnection();
+			using IDbConnection con = getConnection();
 			IDbCommand command = con.CreateCommand();
 			// Newest ID first, so the first row read is the most recently inserted movement.
 			command.CommandText = "SELECT * FROM Varebevaegelse ORDER BY ID desc";
-			IDataReader reader = command.ExecuteReader();
+			using IDataReader reader = command.ExecuteReader();
 			if (reader.Read())
 			{
 				// Column values are read through ToString and parsed, so Access and MySQL field
@@ -62,7 +62,7 @@ namespace VarekartotekApplication
 
 		public static Varebevaegelse OpretVarebevaegelse(int antal, int dato, float stykpris, int type, int vareId)
 		{
-			IDbConnection con = getConnection();     
+			using IDbConnection con = getConnection();     
 			IDbCommand command = con.CreateCommand();
 			command.CommandText = "INSERT INTO Varebevaegelse " +
 				" (Antal, Dato, Stykpris, Type, VareID) VALUES ("+
