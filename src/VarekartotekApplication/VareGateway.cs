@@ -77,9 +77,9 @@ namespace VarekartotekApplication
 			IDbDataParameter parameter = command.CreateParameter();
 			parameter.ParameterName = "@betegnelse";
 			// A null description is stored as an empty string rather than a database null.
-			parameter.Value = (object)betegnelse ?? "";
+			parameter.Value = betegnelse ?? "";
 			command.Parameters.Add(parameter);
-			int modified = command.ExecuteNonQuery();
+			command.ExecuteNonQuery();
 			con.Close();
 
 			// Reads the item back by Varenr, so the returned object carries the ID the database
@@ -96,9 +96,9 @@ namespace VarekartotekApplication
 				" WHERE ID=" + id;
 			IDbDataParameter parameter = command.CreateParameter();
 			parameter.ParameterName = "@betegnelse";
-			parameter.Value = (object)betegnelse ?? "";
+			parameter.Value = betegnelse ?? "";
 			command.Parameters.Add(parameter);
-			int modified = command.ExecuteNonQuery();
+			command.ExecuteNonQuery();
 			con.Close();
 		}
 
@@ -109,7 +109,7 @@ namespace VarekartotekApplication
 			command.CommandText = "UPDATE Vare " +
 				" SET SalgsEnhedsPris=" + salgsEnhedsPris.ToString().Replace(',','.') +
 				" WHERE ID=" + id;
-			int modified = command.ExecuteNonQuery();
+			command.ExecuteNonQuery();
 			con.Close();
 		}
 
@@ -123,7 +123,7 @@ namespace VarekartotekApplication
 			command.CommandText = "UPDATE Vare " +
 				" SET AntalPaaLager=" + antalPåLager +
 				" WHERE ID=" + id;
-			int modified = command.ExecuteNonQuery();
+			command.ExecuteNonQuery();
 			con.Close();
 		}
 	}

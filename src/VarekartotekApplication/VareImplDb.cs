@@ -59,8 +59,7 @@ namespace VarekartotekApplication
 		/// </summary>
 		public double Salgsværdi()
 		{
-			 double salgsværdi = antalPåLager * salgsEnhedsPris;
-			 return salgsværdi;
+			 return antalPåLager * salgsEnhedsPris;
 		}
 
 		public Varebevaegelse RegistrerVarerSolgt(int antal, int dato, float stykpris)

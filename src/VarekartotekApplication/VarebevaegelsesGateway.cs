@@ -71,7 +71,7 @@ namespace VarekartotekApplication
 				stykpris.ToString().Replace(',','.') + "," +
 				type + "," +
 				vareId + ")"; 
-			int modified = command.ExecuteNonQuery();
+			command.ExecuteNonQuery();
 			con.Close();
 
 			// Returns the row with the highest ID, which is the new one only while no other insert

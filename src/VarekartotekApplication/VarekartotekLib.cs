@@ -67,8 +67,7 @@ namespace VarekartotekApplication
         {
             // The int count is promoted to float before multiplying, so the product carries float
             // precision before widening to double; e.g. 3 × 12.5f gives 37.5.
-            double salgsVaerdi = antalPåLager * salgsEnhedsPris;
-            return salgsVaerdi;
+            return antalPåLager * salgsEnhedsPris;
         }
 
         public Varebevaegelse RegistrerVarerSolgt(int antal, int dato, float stykpris)
